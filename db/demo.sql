@@ -20,6 +20,18 @@ INSERT INTO tblAssetComments (AssetID, Comment, AddedBy, Added) VALUES
 -- 002, 005 licences
 
 -- 003 helpdesk configuration
+INSERT INTO htbllanguages (languageid, name, enabled) VALUES (401, 'English', 1), (402, 'Deutsch', 1), (403, 'Nederlands', 0);
+INSERT INTO htblusers (userid, name) VALUES (401, 'Anna Admin'), (402, 'Bert Agent');
+INSERT INTO htblknowledgebase (kbid, added, altered, createdby, alteredby) VALUES
+  (401, '2026-03-01 10:00:00', '2026-04-15 16:20:00', 401, 402), (402, '2026-05-02 08:30:00', '2026-05-02 08:30:00', 402, 402);
+INSERT INTO htblitemlanguages (type, itemid, languageid, value0, value1, value2) VALUES
+  ('autoclosemessage', 401, 401, '', 'Your ticket will be closed in 3 days.', 'Your ticket was closed.'),
+  ('autoclosemessage', 401, 402, '', 'Ihr Ticket wird in 3 Tagen geschlossen.', 'Ihr Ticket wurde geschlossen.'),
+  ('autoclosemessage', 401, 403, '', 'Uw ticket wordt over 3 dagen gesloten.', 'Uw ticket is gesloten.'),
+  ('kb', 401, 401, 'Reset your password', '<p>Press Ctrl+Alt+Del and choose Change a password.</p>', NULL),
+  ('kb', 401, 402, 'Passwort zuruecksetzen', '<p>Strg+Alt+Entf druecken und Kennwort aendern waehlen.</p>', NULL),
+  ('kb', 402, 401, 'Connect to the VPN', '<p>Start the VPN client and sign in.</p>', NULL),
+  ('emailtemplatein', 401, 401, '', 'We received your e-mail and opened a ticket.', NULL);
 
 -- 004 widgets
 

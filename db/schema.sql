@@ -41,6 +41,24 @@ CREATE TABLE tblAssetComments (
 -- 002, 005 licences
 
 -- 003 helpdesk configuration
+-- Helpdesk languages, the texts of helpdesk items per language (type: autoclosemessage, kb,
+-- emailtemplatein; value0.. in the order of the item's columns), knowledge-base articles, clients.
+CREATE TABLE IF NOT EXISTS htbllanguages (languageid INT PRIMARY KEY);
+ALTER TABLE htbllanguages ADD COLUMN IF NOT EXISTS name VARCHAR(100) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS enabled TINYINT(1) NOT NULL DEFAULT 1;
+CREATE TABLE IF NOT EXISTS htblitemlanguages (
+  type VARCHAR(50) NOT NULL,
+  itemid INT NOT NULL,
+  languageid INT NOT NULL,
+  PRIMARY KEY (type, itemid, languageid)
+);
+ALTER TABLE htblitemlanguages ADD COLUMN IF NOT EXISTS value0 TEXT NULL, ADD COLUMN IF NOT EXISTS value1 TEXT NULL,
+  ADD COLUMN IF NOT EXISTS value2 TEXT NULL;
+CREATE TABLE IF NOT EXISTS htblknowledgebase (kbid INT AUTO_INCREMENT PRIMARY KEY);
+ALTER TABLE htblknowledgebase ADD COLUMN IF NOT EXISTS added DATETIME NULL, ADD COLUMN IF NOT EXISTS altered DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS createdby INT NULL, ADD COLUMN IF NOT EXISTS alteredby INT NULL;
+CREATE TABLE IF NOT EXISTS htblusers (userid INT AUTO_INCREMENT PRIMARY KEY);
+ALTER TABLE htblusers ADD COLUMN IF NOT EXISTS name VARCHAR(150) NULL;
 
 -- 004 widgets
 
