@@ -37,6 +37,45 @@ CREATE TABLE tblAssetComments (
 );
 
 -- 001 credentials
+-- Scanning credentials; GlobalCred 1 marks the global ones (Credname 'Global Windows', 'Global SNMP',
+-- 'Global SSH', 'Global VMWare'). Credtype: 1 Windows, 2 SNMP v1/v2 (Flags 1 v1, 2 v2), 3 SSH,
+-- 4 VMware, 5 SNMPv3 (Flags: 1 MD5, 2 SHA, plus 16..80 the encryption), 6 SSH key with passphrase.
+CREATE TABLE tsysCredentials (
+  CredID INT AUTO_INCREMENT PRIMARY KEY,
+  Credname VARCHAR(150) NOT NULL,
+  Credtype INT NOT NULL,
+  Username VARCHAR(150) NOT NULL DEFAULT '',
+  Password VARCHAR(500) NULL,
+  Flags INT NOT NULL DEFAULT 0,
+  Hash VARCHAR(100) NULL,
+  GlobalCred TINYINT NOT NULL DEFAULT 0
+);
+-- The site's hash, that every credential's Hash must match.
+CREATE TABLE tsysWebsiteHash (
+  Hash VARCHAR(100) NOT NULL
+);
+-- Windows domains ('Domain') and computers ('Windows Computer') mapped to credentials in scan priority.
+CREATE TABLE tsysCredentialMappings (
+  MappingType VARCHAR(50) NOT NULL,
+  Mapping VARCHAR(150) NOT NULL,
+  CredID INT NOT NULL,
+  Priority INT NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS tsysScanServers (
+  ScanserverID INT AUTO_INCREMENT PRIMARY KEY
+);
+ALTER TABLE tsysScanServers ADD COLUMN IF NOT EXISTS Servername VARCHAR(150) NULL;
+CREATE TABLE IF NOT EXISTS tsysIPRanges (
+  IprangeID INT AUTO_INCREMENT PRIMARY KEY
+);
+ALTER TABLE tsysIPRanges ADD COLUMN IF NOT EXISTS Ipstart VARCHAR(50) NULL;
+ALTER TABLE tsysIPRanges ADD COLUMN IF NOT EXISTS Ipend VARCHAR(50) NULL;
+ALTER TABLE tsysIPRanges ADD COLUMN IF NOT EXISTS ScanserverID INT NULL;
+CREATE TABLE tsysIPRangeCredentials (
+  IprangeID INT NOT NULL,
+  CredID INT NOT NULL,
+  Priority INT NOT NULL DEFAULT 0
+);
 
 -- 002, 005 licences
 
