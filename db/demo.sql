@@ -22,6 +22,27 @@ INSERT INTO tblAssetComments (AssetID, Comment, AddedBy, Added) VALUES
 -- 003 helpdesk configuration
 
 -- 004 widgets
+INSERT INTO tblAssets (AssetID, AssetName, Domain, Assettype) VALUES
+  (500, 'PC-500', 'SALES', -1), (501, 'PC-501', 'SALES', -1), (502, 'PC-502', 'SALES', -1), (503, 'PC-503', 'SALES', -1),
+  (504, 'PC-504', 'SALES', -1), (505, 'PC-505', 'SALES', -1), (506, 'PC-506', 'SALES', -1), (507, 'PC-507', 'SALES', -1),
+  (508, 'PC-508', 'SALES', -1), (509, 'SRV-509', 'SALES', -1),
+  (510, 'SRV-510', 'LAB', -1), (511, 'SRV-511', 'LAB', -1), (512, 'PC-512', 'LAB', -1), (513, 'PC-513', 'LAB', -1);
+INSERT INTO tblAssetCustom (AssetID, State) VALUES (500, 1), (501, 1), (502, 1), (503, 1), (504, 1), (505, 1), (506, 1),
+  (507, 1), (508, 1), (509, 1), (510, 1), (511, 1), (512, 1), (513, 1);
+INSERT INTO tblOperatingsystem (OSID, AssetID) VALUES (500, 500), (501, 501), (502, 502), (503, 503), (504, 504), (505, 505),
+  (509, 509), (510, 510), (511, 511), (512, 512), (513, 513);
+INSERT INTO tblComputersystem (AssetID, Domainrole) VALUES (500, 1), (501, 1), (509, 3), (510, 3), (511, 5), (512, 1), (513, 1);
+INSERT INTO tblNtlogSource (SourcenameID, Sourcename) VALUES (500, 'Service Control Manager'), (501, 'Disk'), (502, 'Application Error');
+INSERT INTO tblNtlog (AssetID, SourcenameID, Eventtype, TimeGenerated) VALUES
+  (509, 500, 1, NOW() - INTERVAL 1 DAY), (510, 500, 1, NOW() - INTERVAL 2 DAY), (511, 501, 2, NOW() - INTERVAL 1 DAY),
+  (510, 501, 2, NOW() - INTERVAL 30 DAY), (500, 502, 1, NOW() - INTERVAL 1 DAY), (512, 502, 1, NOW() - INTERVAL 3 DAY);
+-- Widgets: 500 a note, 501 event summary of the servers, 502 event summary before its first save, 503 one report.
+INSERT INTO tsysWidgetSettings (TabControlID, Settings, Note) VALUES
+  (500, NULL, 'Call the printer vendor on Monday.'), (501, 'domain=&domainrole=2&days=7', NULL),
+  (503, 'report=web50repcomputersnoos&top=10&height=200', NULL);
+INSERT INTO tsysReports (ReportQuery, ReportTitle) VALUES
+  ('web50repcomputersnoos', 'Computers without OS data'), ('web50repeventerrors', 'Error events');
+
 
 -- 007 hover card and scan status
 

@@ -43,6 +43,34 @@ CREATE TABLE tblAssetComments (
 -- 003 helpdesk configuration
 
 -- 004 widgets
+ALTER TABLE tblAssets ADD COLUMN IF NOT EXISTS Assettype INT NULL;
+CREATE TABLE IF NOT EXISTS tblAssetCustom (AssetID INT PRIMARY KEY);
+ALTER TABLE tblAssetCustom ADD COLUMN IF NOT EXISTS State INT NULL;
+CREATE TABLE IF NOT EXISTS tblOperatingsystem (OSID INT AUTO_INCREMENT PRIMARY KEY);
+ALTER TABLE tblOperatingsystem ADD COLUMN IF NOT EXISTS AssetID INT NOT NULL;
+-- Domainrole: 0, 1 workstations; 2 to 5 servers.
+CREATE TABLE IF NOT EXISTS tblComputersystem (AssetID INT PRIMARY KEY);
+ALTER TABLE tblComputersystem ADD COLUMN IF NOT EXISTS Domainrole INT NULL;
+CREATE TABLE IF NOT EXISTS tblNtlogSource (SourcenameID INT AUTO_INCREMENT PRIMARY KEY);
+ALTER TABLE tblNtlogSource ADD COLUMN IF NOT EXISTS Sourcename VARCHAR(300) NOT NULL;
+-- Eventtype: 1 error, 2 warning, 4 information, 8 audit success, 16 audit failure.
+CREATE TABLE IF NOT EXISTS tblNtlog (EventlogID INT AUTO_INCREMENT PRIMARY KEY);
+ALTER TABLE tblNtlog ADD COLUMN IF NOT EXISTS AssetID INT NOT NULL;
+ALTER TABLE tblNtlog ADD COLUMN IF NOT EXISTS SourcenameID INT NOT NULL;
+ALTER TABLE tblNtlog ADD COLUMN IF NOT EXISTS Eventtype INT NOT NULL;
+ALTER TABLE tblNtlog ADD COLUMN IF NOT EXISTS TimeGenerated DATETIME NOT NULL;
+-- Dashboard widgets: settings (query-string text, NULL before the first save) and note per TabControlID.
+CREATE TABLE tsysWidgetSettings (TabControlID INT PRIMARY KEY, Settings VARCHAR(2000) NULL, Note TEXT NULL);
+-- The reports that the one-report widget offers: views.
+CREATE TABLE IF NOT EXISTS tsysReports (ReportQuery VARCHAR(150) PRIMARY KEY);
+ALTER TABLE tsysReports ADD COLUMN IF NOT EXISTS ReportTitle VARCHAR(250) NOT NULL;
+CREATE VIEW web50repcomputersnoos AS SELECT tblAssets.AssetID, tblAssets.AssetName, tblAssets.Domain FROM tblAssets
+  INNER JOIN tblAssetCustom ON tblAssets.AssetID = tblAssetCustom.AssetID LEFT OUTER JOIN tblOperatingsystem ON tblAssets.AssetID = tblOperatingsystem.AssetID
+  WHERE tblAssets.Assettype = -1 AND tblAssetCustom.State = 1 AND tblOperatingsystem.OSID IS NULL;
+CREATE VIEW web50repeventerrors AS SELECT tblAssets.AssetID, tblAssets.AssetName, tblNtlogSource.Sourcename, tblNtlog.TimeGenerated FROM tblNtlog
+  INNER JOIN tblAssets ON tblNtlog.AssetID = tblAssets.AssetID INNER JOIN tblNtlogSource ON tblNtlog.SourcenameID = tblNtlogSource.SourcenameID
+  WHERE tblNtlog.Eventtype = 1;
+
 
 -- 007 hover card and scan status
 

@@ -39,6 +39,7 @@
 if (result.Rows.Count != 0)
 {
     %>
+<script type="text/javascript">
 var data;
 var info = [
 <%
