@@ -62,7 +62,7 @@ public class user : NoViewStatePage
         {
             // The role check runs before editing is set, so a user without RedirectUsers
             // permission is redirected and never sees edit mode.
-            User.Current().CheckRoleRedirect(Permission.RedirectUsers);
+            LS.User.Current().CheckRoleRedirect(Permission.RedirectUsers);
             editing = true;
 
             //Gather info for relation type icons

@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Wizard" %>
+<form id="frmwizard" method="post" action="wizard.aspx"></form>
