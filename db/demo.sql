@@ -28,3 +28,6 @@ INSERT INTO tblAssetComments (AssetID, Comment, AddedBy, Added) VALUES
 -- 008, 009, 010 users and tickets
 
 -- 011, 006 scripts and ticket content
+INSERT INTO tsysTranslations (Language, Original, Translation) VALUES
+  ('de', 'This field is required', 'Dieses Feld ist ein Pflichtfeld'), ('de', 'Please enter a valid number', 'Bitte geben Sie eine Zahl ein');
+
