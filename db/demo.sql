@@ -119,3 +119,6 @@ INSERT INTO htblticketteam (ticketid, teamid) VALUES (700, 700), (701, 701), (70
 
 
 -- 011, 006 scripts and ticket content
+INSERT INTO tsysTranslations (Language, Original, Translation) VALUES
+  ('de', 'This field is required', 'Dieses Feld ist ein Pflichtfeld'), ('de', 'Please enter a valid number', 'Bitte geben Sie eine Zahl ein');
+
