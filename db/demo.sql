@@ -88,7 +88,7 @@ INSERT INTO tblAssetDocuments (AssetID, Name) VALUES (600, 'Invoice.pdf'), (600,
 INSERT INTO tblAssetDeployments (AssetID, Name) VALUES (600, 'Office update');
 INSERT INTO tblAssetComments (AssetID, Comment, AddedBy, Added) VALUES (600, 'Delivered to the office.', 'admin', '2026-10-01 09:00:00');
 INSERT INTO tsysScanQueue (QueueID, AssetID, Added, Started) VALUES (600, 601, NOW(), NOW()), (601, 602, NOW(), NULL), (602, 600, NOW(), NULL);
-INSERT INTO tsysScanServers (ServerName, LastSeen) VALUES ('SCANSRV', NOW());
+INSERT INTO tsysScanServers (ScanserverID, Servername, LastSeen) VALUES (600, 'SCANSRV', NOW());
 
 -- 008, 009, 010 users and tickets
 -- Sign in as agent (helpdesk agent 2, team Service desk only) to see the team limit on tickets.

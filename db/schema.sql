@@ -78,7 +78,8 @@ CREATE TABLE tsysIPRangeCredentials (
 );
 
 -- 002, 005 licences
-CREATE TABLE IF NOT EXISTS tblOperatingsystem (AssetID INT PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS tblOperatingsystem (OSID INT AUTO_INCREMENT PRIMARY KEY);
+ALTER TABLE tblOperatingsystem ADD COLUMN IF NOT EXISTS AssetID INT NOT NULL;
 ALTER TABLE tblOperatingsystem ADD COLUMN IF NOT EXISTS Caption VARCHAR(150) NULL;
 -- Operating-system licences held (LS.CF.LicenseTracking).
 CREATE TABLE tblOSLicenses (
@@ -167,7 +168,9 @@ CREATE TABLE tblAssetDocuments (DocumentID INT AUTO_INCREMENT PRIMARY KEY, Asset
 CREATE TABLE tblAssetDeployments (DeploymentID INT AUTO_INCREMENT PRIMARY KEY, AssetID INT NOT NULL, Name VARCHAR(250) NOT NULL);
 -- The scanning service's queue (Started is set once the scan runs) and its servers' last sign of life.
 CREATE TABLE tsysScanQueue (QueueID INT AUTO_INCREMENT PRIMARY KEY, AssetID INT NOT NULL, Added DATETIME NOT NULL, Started DATETIME NULL);
-CREATE TABLE tsysScanServers (ServerName VARCHAR(150) PRIMARY KEY, LastSeen DATETIME NOT NULL);
+CREATE TABLE IF NOT EXISTS tsysScanServers (ScanserverID INT AUTO_INCREMENT PRIMARY KEY);
+ALTER TABLE tsysScanServers ADD COLUMN IF NOT EXISTS Servername VARCHAR(150) NULL;
+ALTER TABLE tsysScanServers ADD COLUMN IF NOT EXISTS LastSeen DATETIME NULL;
 
 -- 008, 009, 010 users and tickets
 -- AD users (manager by object id), their groups, the computers they logged on to, relations to assets.
