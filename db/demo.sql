@@ -36,18 +36,18 @@ INSERT INTO tblOperatingsystem (AssetID, Caption) VALUES (600, 'Windows 11 Pro')
 INSERT INTO tblOSLicenses (LicenseID, OSname, Licenses) VALUES (600, 'Windows 11 Pro', 5), (601, 'Windows 10 Pro', 1), (602, 'Windows Server 2022 Standard', 0);
 
 -- 003 helpdesk configuration
-INSERT INTO htbllanguages (languageid, name, enabled) VALUES (401, 'English', 1), (402, 'Deutsch', 1), (403, 'Nederlands', 0);
+INSERT INTO htbllanguages (languageid, name, enabled) VALUES (1, 'English', 1), (2, 'Deutsch', 1), (3, 'Nederlands', 0);
 INSERT INTO htblusers (userid, name) VALUES (401, 'Anna Admin'), (402, 'Bert Agent');
 INSERT INTO htblknowledgebase (kbid, added, altered, createdby, alteredby) VALUES
   (401, '2026-03-01 10:00:00', '2026-04-15 16:20:00', 401, 402), (402, '2026-05-02 08:30:00', '2026-05-02 08:30:00', 402, 402);
 INSERT INTO htblitemlanguages (type, itemid, languageid, value0, value1, value2) VALUES
-  ('autoclosemessage', 401, 401, '', 'Your ticket will be closed in 3 days.', 'Your ticket was closed.'),
-  ('autoclosemessage', 401, 402, '', 'Ihr Ticket wird in 3 Tagen geschlossen.', 'Ihr Ticket wurde geschlossen.'),
-  ('autoclosemessage', 401, 403, '', 'Uw ticket wordt over 3 dagen gesloten.', 'Uw ticket is gesloten.'),
-  ('kb', 401, 401, 'Reset your password', '<p>Press Ctrl+Alt+Del and choose Change a password.</p>', NULL),
-  ('kb', 401, 402, 'Passwort zuruecksetzen', '<p>Strg+Alt+Entf druecken und Kennwort aendern waehlen.</p>', NULL),
-  ('kb', 402, 401, 'Connect to the VPN', '<p>Start the VPN client and sign in.</p>', NULL),
-  ('emailtemplatein', 401, 401, '', 'We received your e-mail and opened a ticket.', NULL);
+  ('autoclosemessage', 401, 1, '', 'Your ticket will be closed in 3 days.', 'Your ticket was closed.'),
+  ('autoclosemessage', 401, 2, '', 'Ihr Ticket wird in 3 Tagen geschlossen.', 'Ihr Ticket wurde geschlossen.'),
+  ('autoclosemessage', 401, 3, '', 'Uw ticket wordt over 3 dagen gesloten.', 'Uw ticket is gesloten.'),
+  ('kb', 401, 1, 'Reset your password', '<p>Press Ctrl+Alt+Del and choose Change a password.</p>', NULL),
+  ('kb', 401, 2, 'Passwort zuruecksetzen', '<p>Strg+Alt+Entf druecken und Kennwort aendern waehlen.</p>', NULL),
+  ('kb', 402, 1, 'Connect to the VPN', '<p>Start the VPN client and sign in.</p>', NULL),
+  ('emailtemplatein', 401, 1, '', 'We received your e-mail and opened a ticket.', NULL);
 
 -- 004 widgets
 INSERT INTO tblAssets (AssetID, AssetName, Domain, Assettype) VALUES
