@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Web;
-using System.Web.Caching;
 using LS.Models;
 
 namespace LS.Controllers
@@ -11,24 +9,20 @@ namespace LS.Controllers
         /// <summary>The knowledge-base article, kept a minute in the application cache; null when there is none.</summary>
         public static KBArticleModel GetCachedArticle(int id)
         {
-            string key = "LS.KBArticle." + id;
-            KBArticleModel article = HttpRuntime.Cache[key] as KBArticleModel;
-            if (article == null)
+            return CacheController.Cached("LS.KBArticle." + id, () =>
             {
                 DataTable rows = DB.ExecuteDataset("SELECT added, altered, createdby, alteredby FROM htblknowledgebase WHERE kbid = @id", true, DB.NewDBParameter("@id", id));
                 if (rows.Rows.Count == 0)
                     return null;
                 DataRow row = rows.Rows[0];
-                article = new KBArticleModel
+                return new KBArticleModel
                 {
                     Added = Utils.FixDbNull<DateTime>(row["added"]),
                     Altered = Utils.FixDbNull<DateTime>(row["altered"]),
                     CreatedBy = Utils.FixDbNull<int>(row["createdby"]),
                     AlteredBy = Utils.FixDbNull<int>(row["alteredby"])
                 };
-                HttpRuntime.Cache.Insert(key, article, null, DateTime.UtcNow.AddSeconds(60), Cache.NoSlidingExpiration);
-            }
-            return article;
+            });
         }
     }
 }
