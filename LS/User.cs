@@ -15,7 +15,7 @@ namespace LS
         public string DateFormatTime;
         private readonly HashSet<Permission> permissions = new HashSet<Permission>();
 
-        /// <summary>The website user of this request; null when the name is not one of them.</summary>
+        /// <summary>The website user of this request; a user without rights for a name that is not one of them; null when no one is signed in.</summary>
         public static User Current()
         {
             HttpContext context = HttpContext.Current;
@@ -23,7 +23,7 @@ namespace LS
                 return null;
             if (context.Items.Contains(typeof(User)))
                 return (User)context.Items[typeof(User)];
-            User user = null;
+            User user = new User { Username = context.User.Identity.Name };
             DataTable rows = DB.ExecuteDataset("SELECT UserID, Username, AgentID, DateFormat FROM tsysWebUsers WHERE Username = @name", true,
                 DB.NewDBParameter("@name", context.User.Identity.Name));
             if (rows.Rows.Count > 0)

@@ -30,7 +30,7 @@ public class Controls_eventsummary : Page
         domainrole.Items.Add(new ListItem(Tr.Do("Servers", new object[0]), "2"));
         domainrole.Items.Add(new ListItem(Tr.Do("Workstations", new object[0]), "3"));
         save.Text = Tr.Do("Save Settings", new object[0]);
-        if (IsPostBack)
+        if (IsPostBack && int.TryParse(days.Text, out _))
         {
             NameValueCollection posted = WidgetSettings.New();
             posted["domain"] = txtdomain.Text.Trim();

@@ -29,7 +29,7 @@ namespace LS.WS
             metroimgs = new[] { General.PathPrefix() + "images/assettypes/" + General.MakeTextok(asset["AssetTypeIcon"]) };
 
             children = Count("SELECT COUNT(*) FROM tblAssetRelations WHERE ParentAssetID = @assetid", assetid);
-            lastlogon = DB.ExecuteDataset("SELECT Username, Userdomain, Logontime FROM tblAssetLogons WHERE AssetID = @assetid ORDER BY Logontime DESC LIMIT 1", true,
+            lastlogon = DB.ExecuteDataset("SELECT Username, Userdomain, Logontime FROM tblAssetLogons WHERE AssetID = @assetid ORDER BY Logontime DESC", true,
                 DB.NewDBParameter("@assetid", assetid));
 
             // Asset relations both ways, each with the other asset's name; user relations in their own repeater.

@@ -13,7 +13,7 @@ namespace LS.WS
         public static void Load(object sender, EventArgs e, out bool inprogress, ref int placeinqueue, ref bool serverdown)
         {
             IDbDataParameter asset = DB.NewDBParameter("@assetid", HttpContext.Current.Request["AssetID"]);
-            DataTable scan = DB.ExecuteDataset("SELECT QueueID, Started FROM tsysScanQueue WHERE AssetID = @assetid ORDER BY QueueID LIMIT 1", true, asset);
+            DataTable scan = DB.ExecuteDataset("SELECT QueueID, Started FROM tsysScanQueue WHERE AssetID = @assetid ORDER BY QueueID", true, asset);
             inprogress = scan.Rows.Count > 0 && scan.Rows[0]["Started"] != DBNull.Value;
             if (scan.Rows.Count > 0 && !inprogress)
                 placeinqueue = Convert.ToInt32(DB.ExecuteDataset("SELECT COUNT(*) FROM tsysScanQueue WHERE Started IS NULL AND QueueID <= @queueid", true,

@@ -16,7 +16,7 @@ namespace LS.Widgets
             ref TextBox txtheight, ref TextBox txtTop, ref int top)
         {
             int tabControlID = WidgetSettings.TabControlID();
-            if (((Control)sender).Page.IsPostBack)
+            if (((Control)sender).Page.IsPostBack && int.TryParse(txtTop.Text, out _))
             {
                 NameValueCollection posted = WidgetSettings.New();
                 posted["report"] = HttpContext.Current.Request.Form[report.UniqueID];

@@ -78,11 +78,9 @@ public class LicenceAndAssetTests
     }
 
     [Fact]
-    public void ScanStatusIsEmptyForNoWebsiteUserAndDeniedWithoutAssetsView()
+    public void ScanStatusIsDeniedForNoWebsiteUserAndWithoutAssetsView()
     {
-        var stranger = Site.Get("nosuchwebuser96", "scanstatus.aspx?AssetID=9621");
-        Assert.Equal(HttpStatusCode.OK, stranger.Status);
-        Assert.Equal("", stranger.Body);
+        Assert.True(Site.Get("nosuchwebuser96", "scanstatus.aspx?AssetID=9621").Denied);
         Assert.True(Site.Get("scannobody", "scanstatus.aspx?AssetID=9621").Denied);
     }
 }

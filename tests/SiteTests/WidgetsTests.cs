@@ -108,6 +108,18 @@ public class WidgetsTests
     }
 
     [Fact]
+    public void APostWithoutAWholeNumberSavesNothing()
+    {
+        Site.Sql("INSERT INTO tsysWidgetSettings (TabControlID, Settings) VALUES (9505, 'domain=W95K&domainrole=0&days=9'), (9506, 'top=4&height=120')");
+        Assert.Contains("value=\"9\"", Save(9505, "eventsummary.aspx", "txtdomain", "W95X", "domainrole", "0", "days", "").Body);
+        Assert.Contains("W95K (9 days)", Site.Get("widgetuser", "Widgets/eventsummary.aspx?TabControlID=9505").Body);
+        Assert.Contains("value=\"7\"", Save(9507, "eventsummary.aspx", "txtdomain", "W95X", "domainrole", "0", "days", "x").Body);
+
+        Assert.Contains("value=\"4\"", Save(9506, "onereport.aspx", "onereport$txtTop", "", "onereport$txtheight", "150").Body);
+        Assert.Contains("value=\"120\"", Site.Get("widgetuser", "Widgets/onereport.aspx?TabControlID=9506").Body);
+    }
+
+    [Fact]
     public void UsersWithoutReportingOrDashboardRightsAreRedirected()
     {
         Assert.True(Site.Get("widgetnobody", "Widgets/DomainOverview.aspx").Denied);
