@@ -17,7 +17,7 @@ namespace LS
             HttpContext.Current.Response.Redirect(PathPrefix() + "accessdenied.aspx", true);
         }
 
-        /// <summary>Sends a visitor who is no website user, or has no website access, to the access-denied page.</summary>
+        /// <summary>Sends a visitor without website access, or with no one signed in, to the access-denied page.</summary>
         public static void CheckWebsiteAccess()
         {
             User user = User.Current();
