@@ -93,7 +93,7 @@ INSERT INTO tsysScanServers (ScanserverID, Servername, LastSeen) VALUES (600, 'S
 -- 008, 009, 010 users and tickets
 -- Sign in as agent (helpdesk agent 2, team Service desk only) to see the team limit on tickets.
 INSERT INTO tsysWebUsers (UserID, Username, AgentID, DateFormat) VALUES (700, 'agent', 2, 'dd/MM/yyyy HH:mm');
-INSERT INTO tsysWebUserPermissions (UserID, Permission) VALUES (700, 'ReadOnlyEnabled'), (700, 'Assets_View');
+INSERT INTO tsysWebUserPermissions (UserID, Permission) VALUES (700, 'ReadOnlyEnabled'), (700, 'Assets_View'), (700, 'RestrictTeamRead');
 INSERT INTO tblADusers (ADObjectID, Username, Userdomain, Displayname, Firstname, Lastname, email, Telephone, Department, Title, Company, Office, ManagerADObjectID) VALUES
   (700, 'jsmith', 'CORP', 'John Smith', 'John', 'Smith', 'jsmith@corp.example', '+1 555 0100', 'Sales', 'Account manager', 'Corp', 'B1.04', 701),
   (701, 'mjones', 'CORP', 'Mary Jones', 'Mary', 'Jones', 'mjones@corp.example', '+1 555 0101', 'Sales', 'Head of sales', 'Corp', 'B1.01', NULL),

@@ -525,11 +525,11 @@ break;
 break;
             }
 
-            // For combined values above 16, authentication comes from parity: an even value means
-            // SHA and an odd value means MD5. Exactly 16 is not above 16, so it keeps authtype 0
-            // (encryption choice with no authentication). Values outside the listed cases leave
-            // encryption at 0.
-            if (flags > 16)
+            // For combined values above 16 that are not a multiple of 16, authentication comes from
+            // parity: an even value means SHA and an odd value means MD5. A multiple of 16 keeps
+            // authtype 0 (encryption choice with no authentication). Values outside the listed
+            // cases leave encryption at 0.
+            if (flags > 16 && flags % 16 != 0)
             {
                 if (flags % 2 == 0)
                 {

@@ -93,7 +93,6 @@ namespace ASP
                             $(""#lang1"").tinymce().setContent($(""#generalarticlechange"").html());
                         }
                     });
-                });
             ";
 
         public configuration_hdconfigactions_aspx()
@@ -196,15 +195,12 @@ namespace ASP
 
                 foreach (KeyValuePair<int, LanguageModel> lang in EnabledLanguages())
                 {
-                    // Language 1 gets no keyup handler; the handler itself checks #lang1 for HTML,
-                    // so it reacts to edits in the other languages' tables by re-validating the
-                    // first language's text and clearing the delete flag.
-                    if (lang.Key != 1)
-                    {
-                        writer.Write("\n                    $('#item");
-                        writer.Write(HttpUtility.HtmlEncode(lang.Key));
-                        writer.Write(LanguageKeyupScript);
-                    }
+                    // Every language's table gets the keyup handler; the handler itself checks #lang1
+                    // for HTML, so an edit in any language re-validates the first language's text
+                    // and clears the delete flag.
+                    writer.Write("\n                    $('#item");
+                    writer.Write(HttpUtility.HtmlEncode(lang.Key));
+                    writer.Write(LanguageKeyupScript);
                 }
 
                 writer.Write(ArticleCheckboxScript);
@@ -216,10 +212,8 @@ namespace ASP
 
                 // This closing text ends the $(document).ready function opened by
                 // AlterTextLanguagesScriptStart; every string written between the two lands inside
-                // that function, so the order of writes here must stay intact. RevertScript also
-                // ends with its own closing, so the braces balance only as these fragments are
-                // currently arranged.
-                writer.Write("\n        }\n\n        $(document).off('change', '#languages');\n        $(document).on('change', '#languages', function () {\n            SetEditor($(this).val());\n        });\n    </script>\n\n    ");
+                // that function, so the order of writes here must stay intact.
+                writer.Write("\n        });\n\n        $(document).off('change', '#languages');\n        $(document).on('change', '#languages', function () {\n            SetEditor($(this).val());\n        });\n    </script>\n\n    ");
                 container.Controls[1].RenderControl(writer);
                 writer.Write(" \n");
             }

@@ -14,9 +14,9 @@ public partial class AssetTickets : LS.NoViewStatePage, IReadOnlySessionState, I
         LS.User.Current().CheckRoleRedirect(LS.Enums.Permission.ReadOnlyEnabled);
 
         HttpContext ctx = HttpContext.Current;
-        // When the user has RestrictTeamRead, skipCheck is true and the team clause is left out
-        // entirely, so every ticket on the asset is returned.
-        bool skipCheck = LS.User.Current().IsInRole(LS.Enums.Permission.RestrictTeamRead);
+        // Without RestrictTeamRead, skipCheck is true and the team clause is left out entirely, so
+        // every ticket on the asset is returned; with it, only tickets of the agent's teams.
+        bool skipCheck = !LS.User.Current().IsInRole(LS.Enums.Permission.RestrictTeamRead);
 
         // A user who is not an agent gets "-5" as the agent id, so @agentid always has a value for
         // the team clause.

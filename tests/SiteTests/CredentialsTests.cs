@@ -18,7 +18,7 @@ public class CredentialsTests
                  " (9300, 'Global Windows', 1, 'CORP\\\\glob930', 0, 'h930', 1), (9301, 'Global SSH', 3, '', 0, 'h930', 1)," +
                  " (9310, 'Win930', 1, 'CORP\\\\win930', 0, 'h930', 0), (9311, 'Snmp1_930', 2, '', 1, 'h930', 0)," +
                  " (9312, 'Snmp2_930', 2, '', 2, 'h930', 0), (9313, 'Snmp12_930', 2, '', 0, 'h930', 0)," +
-                 " (9314, 'Snmp3_930', 5, 'v3user930', 50, 'h930', 0), (9315, 'Snmp3b_930', 5, 'v3user930', 16, 'h930', 0)," +
+                 " (9314, 'Snmp3_930', 5, 'v3user930', 50, 'h930', 0), (9315, 'Snmp3b_930', 5, 'v3user930', 16, 'h930', 0), (9318, 'Snmp3c_930', 5, 'v3user930', 32, 'h930', 0)," +
                  " (9316, 'Key930', 6, 'key930', 0, 'h930', 0), (9317, 'Unused930', 4, 'esx930', 0, 'h930', 0);" +
                  "INSERT INTO tsysScanServers (ScanserverID, Servername) VALUES (9300, 'SCAN930A'), (9301, 'SCAN930B');" +
                  "INSERT INTO tsysIPRanges (IprangeID, Ipstart, Ipend, ScanserverID) VALUES (9300, '10.93.0.1', '10.93.0.9', 9301), (9301, '10.93.1.1', '10.93.1.9', 9300);" +
@@ -101,6 +101,7 @@ public class CredentialsTests
         string Selected(int id) => string.Join(",", Regex.Matches(Get("credentialsactions.aspx?action=editcred&id=" + id), "value=\"(\\d+)\" selected").Select(m => m.Groups[1].Value));
         Assert.Equal("2,48", Selected(9314));
         Assert.Equal("0,16", Selected(9315));
+        Assert.Equal("0,32", Selected(9318));
     }
 
     [Fact]

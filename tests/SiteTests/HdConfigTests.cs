@@ -8,9 +8,9 @@ public class HdConfigTests
 
     public HdConfigTests()
     {
-        Site.Sql("DELETE FROM htbllanguages WHERE languageid BETWEEN 9400 AND 9499; DELETE FROM htblitemlanguages WHERE itemid BETWEEN 9400 AND 9499;" +
+        Site.Sql("DELETE FROM htbllanguages WHERE languageid = 1 OR languageid BETWEEN 9400 AND 9499; DELETE FROM htblitemlanguages WHERE itemid BETWEEN 9400 AND 9499;" +
                  "DELETE FROM htblknowledgebase WHERE kbid BETWEEN 9400 AND 9499; DELETE FROM htblusers WHERE userid BETWEEN 9400 AND 9499;" +
-                 "INSERT INTO htbllanguages (languageid, name, enabled) VALUES (9401, 'English', 1), (9402, 'Deutsch', 1), (9403, 'Off', 0);" +
+                 "INSERT INTO htbllanguages (languageid, name, enabled) VALUES (1, 'First', 1), (9401, 'English', 1), (9402, 'Deutsch', 1), (9403, 'Off', 0);" +
                  "INSERT INTO htblusers (userid, name) VALUES (9401, 'Cora Creator'), (9402, 'Al Alterer');" +
                  "INSERT INTO htblknowledgebase (kbid, added, altered, createdby, alteredby) VALUES (9401, '2026-01-02 03:04:00', '2026-02-03 04:05:00', 9401, 9402)," +
                  " (9402, '2026-01-02 03:04:00', '2026-01-02 03:04:00', 9401, 9401), (9403, '2026-01-02 03:04:00', NULL, 9401, NULL);" +
@@ -24,7 +24,8 @@ public class HdConfigTests
     public void AutoCloseMessageShowsBothMessagesPerEnabledLanguage()
     {
         var body = Site.Get("hdconfigadmin", Page + "alteritemlanguages&type=autoclosemessage&id=9401").Body;
-        Assert.Matches(new Regex("<tr id=\"trlang9401\" >\\s*<td>\\s*<textarea[^>]*name=\"lang9401x\">first en</textarea>.*name=\"lang9401xx\">second &amp; en</textarea>", RegexOptions.Singleline), body);
+        Assert.Contains("<tr id=\"trlang1\" >", body);
+        Assert.Matches(new Regex("<tr id=\"trlang9401\" style=\"display: none;\">\\s*<td>\\s*<textarea[^>]*name=\"lang9401x\">first en</textarea>.*name=\"lang9401xx\">second &amp; en</textarea>", RegexOptions.Singleline), body);
         Assert.Matches(new Regex("<tr id=\"trlang9402\" style=\"display: none;\">\\s*<td>\\s*<textarea[^>]*name=\"lang9402x\">first de</textarea>.*name=\"lang9402xx\">second de</textarea>", RegexOptions.Singleline), body);
         Assert.DoesNotContain("9403", body);
         Assert.DoesNotContain("<th></th>", body);
@@ -40,6 +41,18 @@ public class HdConfigTests
         Assert.Matches(new Regex("id=\"item9402\".*name=\"lang9402\" value=\"\".*name=\"lang9402x\"></textarea>", RegexOptions.Singleline), body);
         Assert.DoesNotContain("item9403", body);
         Assert.Matches(new Regex("Created:.*Cora Creator&nbsp;\\(2026-01-02 03:04\\).*Last altered:.*Al Alterer&nbsp;\\(2026-02-03 04:05\\)", RegexOptions.Singleline), body);
+    }
+
+    [Fact]
+    public void TextLanguagesScriptHasAKeyupHandlerPerLanguageAndBalancedBrackets()
+    {
+        foreach (var type in new[] { "kb", "emailtemplatein" })
+        {
+            var script = Regex.Match(Site.Get("hdconfigadmin", Page + "altertextlanguages&id=9401&type=" + type).Body, "<script.*?</script>", RegexOptions.Singleline).Value;
+            Assert.Equal(new[] { "1", "9401", "9402" }, Regex.Matches(script, "\\$\\('#item(\\d+)'\\)\\.keyup").Select(m => m.Groups[1].Value));
+            Assert.Equal(script.Count(c => c == '{'), script.Count(c => c == '}'));
+            Assert.Equal(script.Count(c => c == '('), script.Count(c => c == ')'));
+        }
     }
 
     [Fact]

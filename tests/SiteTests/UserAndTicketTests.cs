@@ -24,8 +24,8 @@ public class UserAndTicketTests
                  "INSERT INTO htblticketasset (ticketid, assetid) VALUES (9700, 9700), (9701, 9700), (9702, 9700);" +
                  "INSERT INTO htblticketteam (ticketid, teamid) VALUES (9700, 9700), (9701, 9701);" +
                  "INSERT INTO htblagentteam (agentid, teamid) VALUES (9700, 9700);");
-        Site.User("ticketagent", 9700, "ReadOnlyEnabled");
-        Site.User("ticketall", 9700, "ReadOnlyEnabled", "RestrictTeamRead");
+        Site.User("ticketagent", 9700, "ReadOnlyEnabled", "RestrictTeamRead");
+        Site.User("ticketall", 9700, "ReadOnlyEnabled");
         Site.User("ticketnobody", 9700, "Assets_View");
         Site.User("useredit", null, "ReadOnlyEnabled", "RedirectUsers");
     }
@@ -52,7 +52,7 @@ public class UserAndTicketTests
     }
 
     [Fact]
-    public void AssetTicketsAreLimitedToTheAgentsTeamsUnlessRestrictTeamRead()
+    public void AssetTicketsAreLimitedToTheAgentsTeamsWithRestrictTeamRead()
     {
         var team = Site.Get("ticketagent", "AssetTickets.aspx?AssetID=9700");
         Assert.Matches(new Regex("Team ticket</a></td>\\s*<td[^>]*>Waiting9700</td>\\s*<td>.*Fault9700</td>\\s*<td>.*Tess Tuser", RegexOptions.Singleline), team.Body);
