@@ -82,7 +82,7 @@ public class ScriptsTests
     }
 }
 
-// Part 012's scanner with fields to scan: the public instance ones are its declared FieldValue fields.
+// The FieldScanner part's scanner with fields to scan: the public instance ones are its declared FieldValue fields.
 internal sealed partial class DeclaredFieldScanner
 {
     public FieldValue Name = new FieldValue("disk");
