@@ -13,7 +13,6 @@ public partial class AssetTickets : LS.NoViewStatePage, IReadOnlySessionState, I
         // Users without read-only rights are redirected before any ticket data is read.
         LS.User.Current().CheckRoleRedirect(LS.Enums.Permission.ReadOnlyEnabled);
 
-        HttpContext ctx = HttpContext.Current;
         // Without RestrictTeamRead, skipCheck is true and the team clause is left out entirely, so
         // every ticket on the asset is returned; with it, only tickets of the agent's teams.
         bool skipCheck = !LS.User.Current().IsInRole(LS.Enums.Permission.RestrictTeamRead);
@@ -30,12 +29,12 @@ public partial class AssetTickets : LS.NoViewStatePage, IReadOnlySessionState, I
         // Element 0 holds the SQL fragment appended to the WHERE clause, and element 1 the
         // parameter list that fragment relies on; both come from the same call and must stay
         // together.
-        object[] sarray = LS.WS.HelpdeskActions.GetTeamLimitation(ref p, null, null);
-        List<IDbDataParameter> listParam = (List<IDbDataParameter>)sarray[1];
+        object[] teamLimitation = LS.WS.HelpdeskActions.GetTeamLimitation(ref p, null, null);
+        List<IDbDataParameter> listParam = (List<IDbDataParameter>)teamLimitation[1];
 
         listParam.Add(LS.DB.NewDBParameter("@agentid", agentId));
         listParam.Add(LS.DB.NewDBParameter("@userid", userId));
-        listParam.Add(LS.DB.NewDBParameter("@p1", ctx.Request["AssetID"]));
+        listParam.Add(LS.DB.NewDBParameter("@p1", Request["AssetID"]));
 
         this.DsTickets = LS.DB.ExecuteDataset(@"SELECT htblticket.ticketid, htblticket.subject, htblusers.name, htblusers.username AS hdusername, htblusers.userdomain AS hduserdomain, tblADusers.Username, tblADusers.Userdomain, htblticket.date,
                                         htblticketstates.statename, htblticketstates.color, htbltickettypes.typename, htbltickettypes.icon, htbltickettypes.tickettypeid
@@ -45,6 +44,6 @@ public partial class AssetTickets : LS.NoViewStatePage, IReadOnlySessionState, I
                                         htbltickettypes ON htbltickettypes.tickettypeid = htblticket.tickettypeid INNER JOIN
                                         tblAssets ON htblticketasset.assetid = tblAssets.AssetID ON htblusers.userid = htblticket.fromuserid LEFT OUTER JOIN
                                         tblADusers ON htblusers.username = tblADusers.Username AND htblusers.userdomain = tblADusers.Userdomain LEFT OUTER JOIN
-                                        htblticketteam ON htblticketteam.ticketid = htblticket.ticketid WHERE tblAssets.AssetID = @p1 " + (!skipCheck?sarray[0].ToString():""), true, listParam.ToArray());
+                                        htblticketteam ON htblticketteam.ticketid = htblticket.ticketid WHERE tblAssets.AssetID = @p1 " + (!skipCheck?teamLimitation[0].ToString():""), true, listParam.ToArray());
     }
 }

@@ -129,7 +129,7 @@ namespace ASP {
             #line hidden
             
             #line 3914 "c:\inetpub\lansweeper\AssetComments.aspx"
-            // The add link and the two header cells at 173 share this role test; the header cells
+            // The add link and the two header cells below share this role test; the header cells
             // line up with the edit and delete cells that the row loop writes under the same test,
             // so all of these checks must change together.
             if (LS.User.Current().IsInRole(LS.Enums.Permission.ReadWriteEnabled)) {
@@ -309,7 +309,7 @@ namespace ASP {
                 
                 #line 5485 "c:\inetpub\lansweeper\AssetComments.aspx"
                  // The role is looked up again for every row; the cells written here must stay
-                 // matched with the header cells written at 173.
+                 // matched with the header cells written above the loop.
                  if (LS.User.Current().IsInRole(LS.Enums.Permission.ReadWriteEnabled)) {
                     
                     #line default
@@ -323,8 +323,8 @@ namespace ASP {
                     #line hidden
                     
                     #line 5656 "c:\inetpub\lansweeper\AssetComments.aspx"
-                    // CommentID goes into the query string of the edit link; the delete link at
-                    // 329 uses the same id.
+                    // CommentID goes into the query string of the edit link; the delete link
+                    // below uses the same id.
                     @__w.Write(System.Web.HttpUtility.HtmlEncode(r["CommentID"]));
                     
                     #line default

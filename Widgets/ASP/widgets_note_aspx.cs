@@ -58,7 +58,7 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("style", "resize: none;width: 100%; height: 100%; background-color: #FFFFCC; border: none;");
             // This call does nothing when the tracing helper type cannot be loaded.
             __PageInspector_SetTraceData(new object[] {
-                        ((object)(@__ctrl)),
+                        @__ctrl,
                         null,
                         1855,
                         193,
@@ -122,7 +122,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(__ctrl1);
             @__ctrl.SetRenderMethodDelegate(new System.Web.UI.RenderMethod(this.@__RenderWidgetForm));
             __PageInspector_SetTraceData(new object[] {
-                        ((object)(@__ctrl)),
+                        @__ctrl,
                         null,
                         1595,
                         56,
@@ -137,66 +137,66 @@ namespace ASP {
         /// </summary>
         private void @__RenderWidgetForm(System.Web.UI.HtmlTextWriter @__w, System.Web.UI.Control parameterContainer) {
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         1651,
                         47,
                         true});
             @__w.Write("\r\n\r\n\r\n\r\n<div class=\"dragbox-content\" id=\"widget");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         1698,
                         18,
                         false});
             @__w.Write(TabControlID);
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         1716,
                         60,
                         true});
             @__w.Write("\" style=\"background-color: #FFFFCC;\">\r\n  \r\n    <div id=\"note");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         1776,
                         18,
                         false});
             @__w.Write(TabControlID);
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         1794,
                         61,
                         true});
             @__w.Write("\" class=\"note\" style=\"height: 200px;\">\r\n   \r\n    \r\n    \r\n    ");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             // Controls[0] here is the txtnote textbox. Adding any child before it would render the
             // wrong control inside the note div.
             parameterContainer.Controls[0].RenderControl(@__w);
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         2048,
                         32,
                         true});
             @__w.Write("\r\n    </div>\r\n</div>\r\n\r\n\r\n\r\n\r\n\r\n");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         2080,
                         7,
@@ -222,7 +222,7 @@ namespace ASP {
         
         private void @__Render__control1(System.Web.UI.HtmlTextWriter @__w, System.Web.UI.Control parameterContainer) {
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         233,
                         119,
@@ -233,9 +233,9 @@ namespace ASP {
             Response.AddHeader("Pragma", "no-cache");
             Response.Expires = -1;
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         352,
                         36,
@@ -244,18 +244,18 @@ namespace ASP {
             // overflow rule.
             @__w.Write("\r\n<style type=\"text/css\">\r\n    #note");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         388,
                         18,
                         false});
             @__w.Write(TabControlID);
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         406,
                         155,
@@ -263,18 +263,18 @@ namespace ASP {
             @__w.Write(" textarea \r\n    {\r\n        overflow-y: auto;   \r\n    }\r\n</style>\r\n<script type=\"text/javascrip" +
                     "t\">\r\n     $(document).ready(function () {\r\n        $(\'#WTitle");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         561,
                         19,
                         false});
             @__w.Write(TabControlID);
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         580,
                         30,
@@ -283,9 +283,9 @@ namespace ASP {
             // inside a frame of the dashboard.
             @__w.Write("\', window.top.document).text(\"");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         610,
                         32,
@@ -293,27 +293,27 @@ namespace ASP {
             // The translated title is HTML-encoded before it goes into a quoted script string.
             @__w.Write(System.Web.HttpUtility.HtmlEncode(LS.Tr.Do("Web note", true, new object[0])));
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         642,
                         54,
                         true});
             @__w.Write("\");\r\n    });\r\n    //Auto expand textarea\r\n    $(\"#note");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         696,
                         18,
                         false});
             @__w.Write(TabControlID);
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         714,
                         130,
@@ -323,18 +323,18 @@ namespace ASP {
             @__w.Write(" textarea\").TextAreaExpander(200, 9999);\r\n\r\n    //Onchange OR On keyup with time" +
                     "out (zoals in ralvorix search)!!!\r\n    var timer");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         844,
                         18,
                         false});
             @__w.Write(TabControlID);
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         862,
                         38,
@@ -344,72 +344,72 @@ namespace ASP {
             // keystroke.
             @__w.Write(";\r\n    $(document).off(\"keyup\", \"#note");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         900,
                         18,
                         false});
             @__w.Write(TabControlID);
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         918,
                         48,
                         true});
             @__w.Write(" textarea\");\r\n    $(document).on(\"keyup\", \"#note");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         966,
                         18,
                         false});
             @__w.Write(TabControlID);
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         984,
                         58,
                         true});
             @__w.Write(" textarea\", function (event) {\r\n        clearTimeout(timer");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         1042,
                         18,
                         false});
             @__w.Write(TabControlID);
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         1060,
                         17,
                         true});
             @__w.Write(");\r\n        timer");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         1077,
                         18,
                         false});
             @__w.Write(TabControlID);
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         1095,
                         22,
@@ -418,54 +418,54 @@ namespace ASP {
             // keystroke. Example: keys at 0, 300 and 600 ms give one save at 1350 ms.
             @__w.Write(" = setTimeout(SaveNote");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         1117,
                         18,
                         false});
             @__w.Write(TabControlID);
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         1135,
                         43,
                         true});
             @__w.Write(", 750);\r\n    });\r\n\r\n\r\n    function SaveNote");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         1178,
                         18,
                         false});
             @__w.Write(TabControlID);
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         1196,
                         69,
                         true});
             @__w.Write("() {//TODO: ERROR handling !!!\r\n        \r\n        var form = $(\"#note");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         1265,
                         18,
                         false});
             @__w.Write(TabControlID);
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         1283,
                         312,
@@ -474,19 +474,19 @@ namespace ASP {
             // length. The numbers must match the resource set by SetStringResourcePointer.
             this.WriteUTF8ResourceString(@__w, 22749, 312, true);
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
             // Controls[0] of the page is WidgetForm. It renders after the script, so the form
             // comes after the code that binds to it.
             parameterContainer.Controls[0].RenderControl(@__w);
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/note.aspx",
                         2087,
                         2,
                         true});
             @__w.Write("\r\n");
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -588,7 +588,7 @@ namespace ASP {
         
         private void @__Render__control1(System.Web.UI.HtmlTextWriter @__w, System.Web.UI.Control parameterContainer) {
             this.__PageInspector_BeginRenderTracing(new object[] {
-                        ((object)(@__w)),
+                        @__w,
                         "/Widgets/DomainOverview.aspx",
                         266,
                         758,
@@ -599,7 +599,7 @@ namespace ASP {
             // The permission check runs before any data is queried or written.
             LS.User.Current().CheckRoleRedirect(LS.Enums.Permission.WebReporting);
             int @__siteTotal = 0;
-            int @__allTotal = 0;
+            int @__withoutOsTotal = 0;
             // The LEFT OUTER JOIN keeps assets that have no operating system row, and COUNT(OSID)
             // skips their nulls. Example: a domain with 10 assets, 7 of which have OS data, gives
             // Good = 7 and All = 10. The result is cached under the key "widget50domainoverview".
@@ -611,18 +611,18 @@ namespace ASP {
             // An empty result writes nothing at all, not even the table header or the total row.
             if ((@domains.Rows.Count != 0)) {
                 __PageInspector_EndRenderTracing(new object[] {
-                            ((object)(@__w))});
+                            @__w});
                 this.__PageInspector_BeginRenderTracing(new object[] {
-                            ((object)(@__w)),
+                            @__w,
                             "/Widgets/DomainOverview.aspx",
                             1024,
                             553,
                             true});
                 this.WriteUTF8ResourceString(@__w, 11587, 553, true);
                 __PageInspector_EndRenderTracing(new object[] {
-                            ((object)(@__w))});
+                            @__w});
                 this.__PageInspector_BeginRenderTracing(new object[] {
-                            ((object)(@__w)),
+                            @__w,
                             "/Widgets/DomainOverview.aspx",
                             1577,
                             61,
@@ -630,9 +630,9 @@ namespace ASP {
                 // Rows arrive sorted by domain, so the table lists domains in that order.
                 foreach (System.Data.DataRow @row in @domains.Rows) {
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 1638,
                                 126,
@@ -640,9 +640,9 @@ namespace ASP {
                     @__w.Write("\r\n        <tr>\r\n            <td align=\"left\">\r\n                <a href=\"report.aspx?det=" +
                             "Web50getdomain&amp;title=Computers in ");
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 1764,
                                 65,
@@ -652,36 +652,36 @@ namespace ASP {
                     // spaces cannot break the query string.
                     @__w.Write(System.Web.HttpUtility.UrlEncode(LS.General.MakeTextok(@row["Domain"])));
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 1829,
                                 13,
                                 true});
                     @__w.Write("&amp;@domain=");
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 1842,
                                 65,
                                 false});
                     @__w.Write(System.Web.HttpUtility.UrlEncode(LS.General.MakeTextok(@row["Domain"])));
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 1907,
                                 24,
                                 true});
                     @__w.Write("\">\r\n                    ");
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 1931,
                                 42,
@@ -689,9 +689,9 @@ namespace ASP {
                     // The visible link text is HTML-encoded, not URL-encoded.
                     @__w.Write(System.Web.HttpUtility.HtmlEncode(LS.General.MakeTextok(@row["Domain"])));
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 1973,
                                 73,
@@ -699,9 +699,9 @@ namespace ASP {
                     @__w.Write("</a>\r\n            </td>\r\n            <td align=\"right\">\r\n           " +
                             "     ");
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 2046,
                                 24,
@@ -710,18 +710,18 @@ namespace ASP {
                     // lookup is case-insensitive, so this works.
                     @__w.Write(((int)(@row["good"])));
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 2070,
                                 18,
                                 true});
                     @__w.Write("\r\n                ");
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 2088,
                                 38,
@@ -729,9 +729,9 @@ namespace ASP {
                     // siteTotal sums the Good column, i.e. computers that have OS data.
                     @__siteTotal += ((int)(@row["good"]));
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 2126,
                                 80,
@@ -739,9 +739,9 @@ namespace ASP {
                     @__w.Write("\r\n            </td>\r\n         \r\n            <td align=\"right\">\r\n         " +
                             "       ");
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 2206,
                                 74,
@@ -750,36 +750,36 @@ namespace ASP {
                     // Otherwise a plain 0 is written.
                     if ((((int)(@row["all"])) - ((int)(@row["good"])) > 0)) {
                         __PageInspector_EndRenderTracing(new object[] {
-                                    ((object)(@__w))});
+                                    @__w});
                         this.__PageInspector_BeginRenderTracing(new object[] {
-                                    ((object)(@__w)),
+                                    @__w,
                                     "/Widgets/DomainOverview.aspx",
                                     2280,
                                     59,
                                     true});
                         @__w.Write("\r\n                <span class=\"rred\">\r\n                    ");
                         __PageInspector_EndRenderTracing(new object[] {
-                                    ((object)(@__w))});
+                                    @__w});
                         this.__PageInspector_BeginRenderTracing(new object[] {
-                                    ((object)(@__w)),
+                                    @__w,
                                     "/Widgets/DomainOverview.aspx",
                                     2339,
                                     44,
                                     false});
                         @__w.Write(((int)(@row["all"])) - ((int)(@row["good"])));
                         __PageInspector_EndRenderTracing(new object[] {
-                                    ((object)(@__w))});
+                                    @__w});
                         this.__PageInspector_BeginRenderTracing(new object[] {
-                                    ((object)(@__w)),
+                                    @__w,
                                     "/Widgets/DomainOverview.aspx",
                                     2383,
                                     25,
                                     true});
                         @__w.Write("</span>\r\n                ");
                         __PageInspector_EndRenderTracing(new object[] {
-                                    ((object)(@__w))});
+                                    @__w});
                         this.__PageInspector_BeginRenderTracing(new object[] {
-                                    ((object)(@__w)),
+                                    @__w,
                                     "/Widgets/DomainOverview.aspx",
                                     2408,
                                     71,
@@ -787,57 +787,57 @@ namespace ASP {
                     }
                     else {
                         __PageInspector_EndRenderTracing(new object[] {
-                                    ((object)(@__w))});
+                                    @__w});
                         this.__PageInspector_BeginRenderTracing(new object[] {
-                                    ((object)(@__w)),
+                                    @__w,
                                     "/Widgets/DomainOverview.aspx",
                                     2497,
                                     8,
                                     false});
                         @__w.Write(0);
                         __PageInspector_EndRenderTracing(new object[] {
-                                    ((object)(@__w))});
+                                    @__w});
                         this.__PageInspector_BeginRenderTracing(new object[] {
-                                    ((object)(@__w)),
+                                    @__w,
                                     "/Widgets/DomainOverview.aspx",
                                     2505,
                                     18,
                                     true});
                         @__w.Write("\r\n                ");
                         __PageInspector_EndRenderTracing(new object[] {
-                                    ((object)(@__w))});
+                                    @__w});
                         this.__PageInspector_BeginRenderTracing(new object[] {
-                                    ((object)(@__w)),
+                                    @__w,
                                     "/Widgets/DomainOverview.aspx",
                                     2523,
                                     86,
                                     false});
                     }
-                    // Despite its name, allTotal accumulates All minus Good, i.e. computers
-                    // without OS data. Example: domains with 10/7 and 4/4 give allTotal = 3.
-                    @__allTotal = @__allTotal + ((int)(@row["all"])) - ((int)(@row["good"]));
+                    // withoutOsTotal accumulates All minus Good, i.e. computers without OS
+                    // data. Example: domains with 10/7 and 4/4 give withoutOsTotal = 3.
+                    @__withoutOsTotal = @__withoutOsTotal + ((int)(@row["all"])) - ((int)(@row["good"]));
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 2609,
                                 44,
                                 true});
                     @__w.Write("\r\n            </td>\r\n        </tr>\r\n        ");
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 2653,
                                 6,
                                 false});
                 }
                 __PageInspector_EndRenderTracing(new object[] {
-                            ((object)(@__w))});
+                            @__w});
                 this.__PageInspector_BeginRenderTracing(new object[] {
-                            ((object)(@__w)),
+                            @__w,
                             "/Widgets/DomainOverview.aspx",
                             2659,
                             207,
@@ -846,18 +846,18 @@ namespace ASP {
                         "       <b>Total</b>\r\n            </td>\r\n            <td align=\"right\" cl" +
                         "ass=\"toplijntje\">\r\n                <b>\r\n                    ");
                 __PageInspector_EndRenderTracing(new object[] {
-                            ((object)(@__w))});
+                            @__w});
                 this.__PageInspector_BeginRenderTracing(new object[] {
-                            ((object)(@__w)),
+                            @__w,
                             "/Widgets/DomainOverview.aspx",
                             2866,
                             11,
                             false});
                 @__w.Write(System.Web.HttpUtility.HtmlEncode(@__siteTotal));
                 __PageInspector_EndRenderTracing(new object[] {
-                            ((object)(@__w))});
+                            @__w});
                 this.__PageInspector_BeginRenderTracing(new object[] {
-                            ((object)(@__w)),
+                            @__w,
                             "/Widgets/DomainOverview.aspx",
                             2877,
                             129,
@@ -865,20 +865,20 @@ namespace ASP {
                 @__w.Write("</b>\r\n            </td>\r\n          \r\n            <td align=\"right\" cla" +
                         "ss=\"toplijntje\">\r\n                <b>\r\n                    ");
                 __PageInspector_EndRenderTracing(new object[] {
-                            ((object)(@__w))});
+                            @__w});
                 this.__PageInspector_BeginRenderTracing(new object[] {
-                            ((object)(@__w)),
+                            @__w,
                             "/Widgets/DomainOverview.aspx",
                             3006,
                             47,
                             false});
                 // The red highlight in the total row appears only when at least one computer lacks
                 // OS data.
-                if ((@__allTotal != 0)) {
+                if ((@__withoutOsTotal != 0)) {
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 3053,
                                 67,
@@ -886,27 +886,27 @@ namespace ASP {
                     @__w.Write("\r\n                    <span class=\"rred\">\r\n                 " +
                             "       ");
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 3120,
                                 12,
                                 false});
-                    @__w.Write(System.Web.HttpUtility.HtmlEncode(@__allTotal));
+                    @__w.Write(System.Web.HttpUtility.HtmlEncode(@__withoutOsTotal));
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 3132,
                                 29,
                                 true});
                     @__w.Write("</span>\r\n                    ");
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 3161,
                                 61,
@@ -914,36 +914,36 @@ namespace ASP {
                 }
                 else {
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 3244,
                                 12,
                                 false});
-                    @__w.Write(System.Web.HttpUtility.HtmlEncode(@__allTotal));
+                    @__w.Write(System.Web.HttpUtility.HtmlEncode(@__withoutOsTotal));
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 3256,
                                 22,
                                 true});
                     @__w.Write("\r\n                    ");
                     __PageInspector_EndRenderTracing(new object[] {
-                                ((object)(@__w))});
+                                @__w});
                     this.__PageInspector_BeginRenderTracing(new object[] {
-                                ((object)(@__w)),
+                                @__w,
                                 "/Widgets/DomainOverview.aspx",
                                 3278,
                                 6,
                                 false});
                 }
                 __PageInspector_EndRenderTracing(new object[] {
-                            ((object)(@__w))});
+                            @__w});
                 this.__PageInspector_BeginRenderTracing(new object[] {
-                            ((object)(@__w)),
+                            @__w,
                             "/Widgets/DomainOverview.aspx",
                             3284,
                             80,
@@ -951,16 +951,16 @@ namespace ASP {
                 @__w.Write("\r\n                </b>\r\n            </td>\r\n        </tr>\r\n    </table" +
                         ">\r\n</div>\r\n");
                 __PageInspector_EndRenderTracing(new object[] {
-                            ((object)(@__w))});
+                            @__w});
                 this.__PageInspector_BeginRenderTracing(new object[] {
-                            ((object)(@__w)),
+                            @__w,
                             "/Widgets/DomainOverview.aspx",
                             3364,
                             6,
                             false});
             }
             __PageInspector_EndRenderTracing(new object[] {
-                        ((object)(@__w))});
+                        @__w});
         }
         
         private static System.Reflection.MethodInfo __PageInspector_LoadHelper(string helperName) {
