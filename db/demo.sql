@@ -15,7 +15,7 @@ INSERT INTO tblAssetComments (AssetID, Comment, AddedBy, Added) VALUES
   (1, 'Replaced the hard disk.', 'admin', '2026-11-02 09:15:00'),
   (1, 'Moved to the second floor.\nNew network port 2.14.', 'admin', '2026-11-20 14:30:00');
 
--- 001 credentials
+-- Credentials
 INSERT INTO tsysWebsiteHash (Hash) VALUES ('a1b2c3');
 INSERT INTO tsysCredentials (CredID, Credname, Credtype, Username, Flags, Hash, GlobalCred) VALUES
   (100, 'Global Windows', 1, 'CORP\\scan', 0, 'a1b2c3', 1), (101, 'Global SNMP', 2, '', 0, 'a1b2c3', 1),
@@ -30,12 +30,12 @@ INSERT INTO tsysIPRangeCredentials (IprangeID, CredID, Priority) VALUES (100, 11
 INSERT INTO tsysCredentialMappings (MappingType, Mapping, CredID, Priority) VALUES
   ('Domain', 'CORP', 110, 1), ('Domain', 'CORP', 112, 2), ('Windows Computer', 'CORP\\WS-001', 110, 1);
 
--- 002, 005 licences
+-- LicenseCompliance, WindowsLicenses: licences
 INSERT INTO tblAssets (AssetID, AssetName, Domain) VALUES (600, 'WS-600', 'CORP'), (601, 'SRV-601', 'CORP'), (602, 'LNX-602', 'CORP'), (603, 'WS-603', 'CORP');
 INSERT INTO tblOperatingsystem (AssetID, Caption) VALUES (600, 'Windows 11 Pro'), (603, 'Windows 11 Pro'), (601, 'Windows Server 2022 Standard'), (602, 'Ubuntu 24.04');
 INSERT INTO tblOSLicenses (LicenseID, OSname, Licenses) VALUES (600, 'Windows 11 Pro', 5), (601, 'Windows 10 Pro', 1), (602, 'Windows Server 2022 Standard', 0);
 
--- 003 helpdesk configuration
+-- HdConfig: helpdesk configuration
 INSERT INTO htbllanguages (languageid, name, enabled) VALUES (1, 'English', 1), (2, 'Deutsch', 1), (3, 'Nederlands', 0);
 INSERT INTO htblusers (userid, name) VALUES (401, 'Anna Admin'), (402, 'Bert Agent');
 INSERT INTO htblknowledgebase (kbid, added, altered, createdby, alteredby) VALUES
@@ -49,7 +49,7 @@ INSERT INTO htblitemlanguages (type, itemid, languageid, value0, value1, value2)
   ('kb', 402, 1, 'Connect to the VPN', '<p>Start the VPN client and sign in.</p>', NULL),
   ('emailtemplatein', 401, 1, '', 'We received your e-mail and opened a ticket.', NULL);
 
--- 004 widgets
+-- Widgets
 INSERT INTO tblAssets (AssetID, AssetName, Domain, Assettype) VALUES
   (500, 'PC-500', 'SALES', -1), (501, 'PC-501', 'SALES', -1), (502, 'PC-502', 'SALES', -1), (503, 'PC-503', 'SALES', -1),
   (504, 'PC-504', 'SALES', -1), (505, 'PC-505', 'SALES', -1), (506, 'PC-506', 'SALES', -1), (507, 'PC-507', 'SALES', -1),
@@ -72,7 +72,7 @@ INSERT INTO tsysReports (ReportQuery, ReportTitle) VALUES
   ('web50repcomputersnoos', 'Computers without OS data'), ('web50repeventerrors', 'Error events');
 
 
--- 007 hover card and scan status
+-- AssetStatus: hover card and scan status
 INSERT INTO tsysAssetTypes (AssetType, AssetTypename, AssetTypeIcon) VALUES (-1, 'Windows', 'windows.png'), (600, 'Linux', 'linux.png');
 UPDATE tblAssets SET Assettype = -1, AssetSubtype = 1 WHERE AssetID IN (600, 603);
 UPDATE tblAssets SET Assettype = -1, AssetSubtype = 2 WHERE AssetID = 601;
@@ -90,7 +90,7 @@ INSERT INTO tblAssetComments (AssetID, Comment, AddedBy, Added) VALUES (600, 'De
 INSERT INTO tsysScanQueue (QueueID, AssetID, Added, Started) VALUES (600, 601, NOW(), NOW()), (601, 602, NOW(), NULL), (602, 600, NOW(), NULL);
 INSERT INTO tsysScanServers (ScanserverID, Servername, LastSeen) VALUES (600, 'SCANSRV', NOW());
 
--- 008, 009, 010 users and tickets
+-- Wizard, UserAndReports, AssetDetails: users and tickets
 -- Sign in as agent (helpdesk agent 2, team Service desk only) to see the team limit on tickets.
 INSERT INTO tsysWebUsers (UserID, Username, AgentID, DateFormat) VALUES (700, 'agent', 2, 'dd/MM/yyyy HH:mm');
 INSERT INTO tsysWebUserPermissions (UserID, Permission) VALUES (700, 'ReadOnlyEnabled'), (700, 'Assets_View'), (700, 'RestrictTeamRead');
@@ -118,7 +118,7 @@ INSERT INTO htblticketasset (ticketid, assetid) VALUES (700, 1), (701, 1), (702,
 INSERT INTO htblticketteam (ticketid, teamid) VALUES (700, 700), (701, 701), (702, 700);
 
 
--- 011, 006 scripts and ticket content
+-- Scripts, TicketContent: scripts and ticket content
 INSERT INTO tsysTranslations (Language, Original, Translation) VALUES
   ('de', 'This field is required', 'Dieses Feld ist ein Pflichtfeld'), ('de', 'Please enter a valid number', 'Bitte geben Sie eine Zahl ein');
 

@@ -36,7 +36,7 @@ CREATE TABLE tblAssetComments (
   Added DATETIME NOT NULL
 );
 
--- 001 credentials
+-- Credentials
 -- Scanning credentials; GlobalCred 1 marks the global ones (Credname 'Global Windows', 'Global SNMP',
 -- 'Global SSH', 'Global VMWare'). Credtype: 1 Windows, 2 SNMP v1/v2 (Flags 1 v1, 2 v2), 3 SSH,
 -- 4 VMware, 5 SNMPv3 (Flags: 1 MD5, 2 SHA, plus 16..80 the encryption), 6 SSH key with passphrase.
@@ -77,7 +77,7 @@ CREATE TABLE tsysIPRangeCredentials (
   Priority INT NOT NULL DEFAULT 0
 );
 
--- 002, 005 licences
+-- LicenseCompliance, WindowsLicenses: licences
 CREATE TABLE IF NOT EXISTS tblOperatingsystem (OSID INT AUTO_INCREMENT PRIMARY KEY);
 ALTER TABLE tblOperatingsystem ADD COLUMN IF NOT EXISTS AssetID INT NOT NULL;
 ALTER TABLE tblOperatingsystem ADD COLUMN IF NOT EXISTS Caption VARCHAR(150) NULL;
@@ -96,7 +96,7 @@ LEFT JOIN (SELECT o.Caption, COUNT(*) AS Installed FROM tblOperatingsystem o INN
 LEFT JOIN (SELECT OSname, SUM(Licenses) AS Licenses FROM tblOSLicenses GROUP BY OSname) l ON l.OSname = os.OSname
 WHERE os.OSname IS NOT NULL;
 
--- 003 helpdesk configuration
+-- HdConfig: helpdesk configuration
 -- Helpdesk languages, the texts of helpdesk items per language (type: autoclosemessage, kb,
 -- emailtemplatein; value0.. in the order of the item's columns), knowledge-base articles, clients.
 CREATE TABLE IF NOT EXISTS htbllanguages (languageid INT PRIMARY KEY);
@@ -116,7 +116,7 @@ ALTER TABLE htblknowledgebase ADD COLUMN IF NOT EXISTS added DATETIME NULL, ADD 
 CREATE TABLE IF NOT EXISTS htblusers (userid INT AUTO_INCREMENT PRIMARY KEY);
 ALTER TABLE htblusers ADD COLUMN IF NOT EXISTS name VARCHAR(150) NULL;
 
--- 004 widgets
+-- Widgets
 ALTER TABLE tblAssets ADD COLUMN IF NOT EXISTS Assettype INT NULL;
 CREATE TABLE IF NOT EXISTS tblAssetCustom (AssetID INT PRIMARY KEY);
 ALTER TABLE tblAssetCustom ADD COLUMN IF NOT EXISTS State INT NULL;
@@ -146,7 +146,7 @@ CREATE VIEW web50repeventerrors AS SELECT tblAssets.AssetID, tblAssets.AssetName
   WHERE tblNtlog.Eventtype = 1;
 
 
--- 007 hover card and scan status
+-- AssetStatus: hover card and scan status
 ALTER TABLE tblAssets ADD COLUMN IF NOT EXISTS Assettype INT NULL, ADD COLUMN IF NOT EXISTS AssetSubtype INT NULL;
 CREATE TABLE IF NOT EXISTS tsysAssetTypes (AssetType INT PRIMARY KEY);
 ALTER TABLE tsysAssetTypes ADD COLUMN IF NOT EXISTS AssetTypename VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS AssetTypeIcon VARCHAR(100) NULL;
@@ -172,7 +172,7 @@ CREATE TABLE IF NOT EXISTS tsysScanServers (ScanserverID INT AUTO_INCREMENT PRIM
 ALTER TABLE tsysScanServers ADD COLUMN IF NOT EXISTS Servername VARCHAR(150) NULL;
 ALTER TABLE tsysScanServers ADD COLUMN IF NOT EXISTS LastSeen DATETIME NULL;
 
--- 008, 009, 010 users and tickets
+-- Wizard, UserAndReports, AssetDetails: users and tickets
 -- AD users (manager by object id), their groups, the computers they logged on to, relations to assets.
 CREATE TABLE IF NOT EXISTS tblADusers (ADObjectID INT PRIMARY KEY);
 ALTER TABLE tblADusers ADD COLUMN IF NOT EXISTS Username VARCHAR(150) NULL, ADD COLUMN IF NOT EXISTS Userdomain VARCHAR(150) NULL,
@@ -215,4 +215,4 @@ CREATE TABLE IF NOT EXISTS htblticketteam (ticketid INT NOT NULL, teamid INT NOT
 CREATE TABLE IF NOT EXISTS htblagentteam (agentid INT NOT NULL, teamid INT NOT NULL);
 
 
--- 011, 006 scripts and ticket content
+-- Scripts, TicketContent: scripts and ticket content
